@@ -4,16 +4,13 @@ using System.Data.SqlTypes;
 using System.Reflection;
 using Microsoft.SqlServer.Server;
 
+MethodInfo[] methods = typeof(SomeUDT).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => m.ReturnType == typeof(SomeUDT)).OrderBy(m => m.MetadataToken).ToArray();
 foreach (string arg in args)
 {
     SomeUDT udt = SomeUDT.Parse(arg == "NULL" ? SqlString.Null : arg);
     Console.WriteLine(arg + ": " + Show(udt));
-    foreach (MethodInfo method in typeof(SomeUDT).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).OrderBy(m => m.MetadataToken))
+    foreach (MethodInfo method in methods)
     {
-        if (method.ReturnType != typeof(SomeUDT))
-        {
-            continue;
-        }
         SomeUDT result = SomeUDT.Null;
         if (!udt.IsNull || method.GetCustomAttribute<SqlMethodAttribute>()?.InvokeIfReceiverIsNull == true)
         {
